@@ -163,5 +163,22 @@ namespace AnimalCards.Tests
             Assert.Equal(new[] { "PanelLost", "PanelFox" }, ActivePanels());
             Assert.Equal("Trackable Rabbit found" + Environment.NewLine, mLog.ToString());
         }
+
+        [Fact]
+        public void Example_SendsTypedStatusesToItsCardsAndPrintsPanelsAndContent()
+        {
+            Console.SetIn(new StringReader("Lion TRACKED\nLion NO_POSE\n"));
+
+            AnimalCards.Example.Program.Main();
+
+            Assert.Equal(new[]
+            {
+                "Trackable Lion found",
+                "panels: PanelLion | content: shown",
+                "Trackable Lion lost",
+                "panels: PanelLost | content: hidden",
+                ""
+            }, mLog.ToString().Split(Environment.NewLine));
+        }
     }
 }
