@@ -61,7 +61,7 @@ namespace UnityEngine
         /// </summary>
         public void SendMessage(string methodName)
         {
-            foreach (var component in mComponents.ToArray())
+            foreach (var component in mComponents)
             {
                 if (!(component is MonoBehaviour))
                     continue;

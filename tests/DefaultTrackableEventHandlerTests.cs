@@ -52,22 +52,21 @@ namespace AnimalCards.Tests
             return trackable;
         }
 
-        private GameObject Panel(string fieldName)
+        private GameObject Panel(FieldInfo field)
         {
-            return ((Transform)typeof(DefaultTrackableEventHandler).GetField(fieldName)
-                .GetValue(mHandler)).gameObject;
+            return ((Transform)field.GetValue(mHandler)).gameObject;
         }
 
         private void SetPanels(Func<string, bool> active)
         {
             foreach (var field in sPanelFields)
-                Panel(field.Name).SetActive(active(field.Name));
+                Panel(field).SetActive(active(field.Name));
         }
 
         private string[] ActivePanels()
         {
-            return sPanelFields.Select(field => field.Name)
-                .Where(name => Panel(name).activeSelf).ToArray();
+            return sPanelFields.Where(field => Panel(field).activeSelf)
+                .Select(field => field.Name).ToArray();
         }
 
         [Fact]
